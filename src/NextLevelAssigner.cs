@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class NextLevelAssigner : MonoBehaviour {
+
+	public string LevelName;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void OnNext()
+	{
+	}
+}
