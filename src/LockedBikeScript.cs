@@ -44,6 +44,8 @@ public class LockedBikeScript : MonoBehaviour {
 	public void NotificationDisableforButton()
 	{
 		if (Text1.activeSelf==true && Text2.activeSelf==true){
+			Text1.SetActive(false);
+			Text2.SetActive(false);
 		}	
 	}
 	
