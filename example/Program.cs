@@ -56,10 +56,9 @@ public static class Program
 				break;
 			case "click":
 				if (words.Length > 3)
-					Active(words[1]).SendMessage(words[2], int.Parse(words[3]));
+					Frame(() => Active(words[1]).SendMessage(words[2], int.Parse(words[3])));
 				else
-					Active(words[1]).SendMessage(words[2]);
-				Frame();
+					Frame(() => Active(words[1]).SendMessage(words[2]));
 				break;
 			case "touch":
 				var drag = new Vector2(float.Parse(words[1]), float.Parse(words[2]));
@@ -80,12 +79,10 @@ public static class Program
 				Frame();
 				break;
 			case "enter":
-				Active(words[1]).SendMessage("OnTriggerEnter", Bike());
-				Frame();
+				Frame(() => Active(words[1]).SendMessage("OnTriggerEnter", Bike()));
 				break;
 			case "hit":
-				Active(words[1]).SendMessage("OnCollisionEnter", new Collision { collider = Bike() });
-				Frame();
+				Frame(() => Active(words[1]).SendMessage("OnCollisionEnter", new Collision { collider = Bike() }));
 				break;
 			case "move":
 				Active(words[1]).transform.position = new Vector3(float.Parse(words[2]), float.Parse(words[3]), float.Parse(words[4]));
@@ -107,11 +104,21 @@ public static class Program
 	}
 
 	/// <summary>
-	/// One frame with the input set for it.
+	/// One frame with the input set for it, and the tap or contact, if any, in it.
 	/// </summary>
-	static void Frame()
+	static void Frame(Action tap = null)
 	{
-		Engine.Frame();
+		Engine.Frame(() =>
+		{
+			try
+			{
+				tap?.Invoke();
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+		});
 		Input.touches.Clear();
 		Input.keys.Clear();
 	}

@@ -15,5 +15,6 @@ public class NextLevelAssigner : MonoBehaviour {
 
 	public void OnNext()
 	{
+		Application.LoadLevel(LevelName);
 	}
 }

@@ -21,7 +21,7 @@ public class UINController : MonoBehaviour {
 		Time.timeScale = 1f;
 		unLockedLevels = PlayerPrefs.GetInt ("unlockedLevels");
 		levelNo = PlayerPrefs.GetInt ("levelNumber");
-		scoreValue = PlayerPrefs.GetInt ("GameScore");
+		scoreValue = PlayerPrefs.GetInt ("TotalCoins");
 	}
 
 	void Update () {
@@ -33,7 +33,7 @@ public class UINController : MonoBehaviour {
 			// flag stays true.
 			isMessageShown = true;
 			Time.timeScale = 0;
-			scoreValue = PlayerPrefs.GetInt ("GameScore");
+			scoreValue = PlayerPrefs.GetInt ("TotalCoins");
 			pausedScoreText.text = scoreValue.ToString ();
 			gamePlay.SetActive (false);
 			gamePaused.SetActive (true);
@@ -48,7 +48,7 @@ public class UINController : MonoBehaviour {
 				Debug.Log("Hello");
 				PlayerPrefs.SetInt (NextLevelPlayerPrefs, 1);
 			}
-			scoreValue = PlayerPrefs.GetInt ("GameScore");
+			scoreValue = PlayerPrefs.GetInt ("TotalCoins");
 			completedScoreText.text =scoreValue.ToString();
 			levelCompleted.SetActive(true);
 			// Level numbers come from the value read in Start, so a level finishing at 3 stores
@@ -62,7 +62,7 @@ public class UINController : MonoBehaviour {
 			isMessageShown = true;
 			AudioListener.pause = true;
 			Time.timeScale = 0;
-			scoreValue = PlayerPrefs.GetInt ("GameScore");
+			scoreValue = PlayerPrefs.GetInt ("TotalCoins");
 			failedScoreText.text = scoreValue.ToString ();
 			levelFailed.SetActive (true);
 		} 

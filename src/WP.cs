@@ -49,6 +49,17 @@ public class WP : MonoBehaviour
 		Script.target = currentposition;
 		
 	}	
+	void OnCollisionEnter(Collision collision)
+	{
+		// A collision turns the AI off and sends it back along the path, once at a time.
+		if(!AlreadyStart)
+		{
+			AlreadyStart = true;
+			Script.enabled = false;
+			ControlScript.enabled = false;
+			StartCoroutine("Reverse");
+		}
+	}
 	IEnumerator Reverse() 
     {
         // Waits 8 seconds before turning the AI and controller back on.

@@ -24,6 +24,6 @@ public class MenuTests : GameTest
 			Assert.True(Obj("GamePanel").activeSelf);
 		}
 		Assert.Contains("quit", Play("click Menu OnYesClick"));
-		Assert.Contains("UIBikeSelection", Play("click Menu OnPlayClick"));
+		Assert.Contains("scene UIBikeSelection", Play("click Menu OnPlayClick"));
 	}
 }

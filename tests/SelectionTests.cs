@@ -11,7 +11,7 @@ public class SelectionTests : GameTest
 		{
 			string output = Play("click Modes OnLevelClick " + mode + "\nclick Modes OnNextClick", "UIModeSelection");
 			Assert.Equal(mode, PlayerPrefs.GetInt("levelType"));
-			Assert.Contains(scenes[mode - 1], output);
+			Assert.Contains("scene " + scenes[mode - 1], output);
 		}
 		Assert.Contains("scene UIBikeSelection", Play("click Modes OnBackClick", "UIModeSelection"));
 	}
@@ -20,7 +20,7 @@ public class SelectionTests : GameTest
 	public void LevelSelectionSavesOnlyAnUnlockedLevel()
 	{
 		PlayerPrefs.SetInt("unlockedLevels", 3);
-		Play("wait 0.02\nclick Levels OnLevelClick 4\nclick Levels OnNextClick", "UILevelSelection");
+		Play("click Levels OnLevelClick 4\nclick Levels OnNextClick", "UILevelSelection");
 		Assert.False(Obj("Level3/Lock").activeSelf);
 		Assert.True(Obj("Level4/Lock").activeSelf);
 		Assert.True(Obj("Level4/Selected").activeSelf);
@@ -46,7 +46,7 @@ public class SelectionTests : GameTest
 		PlayerPrefs.SetInt("cp2", 1);
 		Play("wait 0.02", "CheckPointSelection");
 		Assert.False(Obj("Level2/Lock").activeSelf);
-		Assert.Contains("CheckPoint2", Play("click Levels OnLevelClick 2\nclick Levels OnNextClick"));
+		Assert.Contains("scene CheckPoint2", Play("click Levels OnLevelClick 2\nclick Levels OnNextClick"));
 	}
 
 	[Fact]
@@ -54,7 +54,7 @@ public class SelectionTests : GameTest
 	{
 		Assert.DoesNotContain("TimeMode2", Play("click Levels OnLevelClick 2\nclick Levels OnNextClick", "TimeSelection"));
 		Assert.True(Obj("Level2/Lock").activeSelf);
-		Assert.Contains("TimeMode1", Play("click Levels OnLevelClick 1\nclick Levels OnNextClick"));
-		Assert.Contains("TimeMode2", Play("click Levels OnLevelClick 2\nclick Levels OnNextClick", "UITimePointSelection"));
+		Assert.Contains("scene TimeMode1", Play("click Levels OnLevelClick 1\nclick Levels OnNextClick"));
+		Assert.Contains("scene TimeMode2", Play("click Levels OnLevelClick 2\nclick Levels OnNextClick", "UITimePointSelection"));
 	}
 }

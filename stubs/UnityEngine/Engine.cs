@@ -84,7 +84,11 @@ namespace UnityEngine
 				Refresh(c);
 		}
 
-		public static void Frame()
+		/// <summary>
+		/// One frame; the taps and contacts of the frame (events) come after its Start calls and
+		/// before Update, as Unity's input and physics do.
+		/// </summary>
+		public static void Frame(Action events = null)
 		{
 			frame++;
 			now += 0.02 * Time.timeScale;
@@ -96,6 +100,7 @@ namespace UnityEngine
 					if (routine is IEnumerator steps)
 						b.StartCoroutine(steps);
 				}
+			events?.Invoke();
 			foreach (var b in Scripts())
 				if (b.live && b.started)
 					b.Call("Update", out _);
