@@ -55,10 +55,7 @@ public static class Program
 					Frame();
 				break;
 			case "click":
-				if (words.Length > 3)
-					Frame(() => Active(words[1]).SendMessage(words[2], int.Parse(words[3])));
-				else
-					Frame(() => Active(words[1]).SendMessage(words[2]));
+				Frame(() => Active(words[1]).SendMessage(words[2], words.Length > 3 ? int.Parse(words[3]) : null));
 				break;
 			case "touch":
 				var drag = new Vector2(float.Parse(words[1]), float.Parse(words[2]));

@@ -163,7 +163,7 @@ namespace UnityEngine
 				awoken = true;
 				Call("Awake", out _);
 			}
-			bool on = awoken && enabled && gameObject.activeInHierarchy;
+			bool on = enabled && gameObject.activeInHierarchy;
 			if (on == live)
 				return;
 			live = on;
