@@ -44,7 +44,7 @@ public class CheckPointScript : MonoBehaviour {
 				TotalCheckpoints.TotalCheckPoints--;
 				PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")+5);
 				int a=PlayerPrefs.GetInt("TotalCoins");
-				// Zero-pads to four digits, e.g. 45 shows "0045".
+				// Zero-pads to four digits, e.g. 45 shows "0045"; 1000 or more shows unpadded.
 				if (a<10)
 				{
 					GameObject.FindGameObjectWithTag("CheckPointText").GetComponent <UnityEngine.UI.Text>().text="000"+a.ToString();
@@ -57,7 +57,7 @@ public class CheckPointScript : MonoBehaviour {
 				{
 					GameObject.FindGameObjectWithTag("CheckPointText").GetComponent <UnityEngine.UI.Text>().text="0"+a.ToString();
 				}
-				else if (a<10000)
+				else
 				{
 					GameObject.FindGameObjectWithTag("CheckPointText").GetComponent <UnityEngine.UI.Text>().text=a.ToString();
 				}

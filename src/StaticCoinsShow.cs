@@ -5,8 +5,8 @@ public class StaticCoinsShow : MonoBehaviour {
 
 	void OnEnable()
 	{
-		// Pads the total to four digits, so 7 shows as "0007". Totals of 10000 or more leave the
-		// text unchanged.
+		// Pads the total to four digits, so 7 shows as "0007". Totals of 1000 or more show
+		// unpadded.
 		if(PlayerPrefs.GetInt("TotalCoins") < 10)
 		{
 			this.GetComponent<Text>().text = "000"+PlayerPrefs.GetInt("TotalCoins").ToString();
@@ -19,7 +19,7 @@ public class StaticCoinsShow : MonoBehaviour {
 		{
 			this.GetComponent<Text>().text = "0"+PlayerPrefs.GetInt("TotalCoins").ToString();
 		}
-		else if(PlayerPrefs.GetInt("TotalCoins") < 10000)
+		else
 		{
 			this.GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString() ;
 		}

@@ -27,7 +27,7 @@ public class UICameraSwipe : MonoBehaviour {
 			FirstTime = true;
 		}
 
-		for(var i=0; i < Input.touchCount;i++)
+		if(Input.touchCount > 0)
 		{
 			if(FirstTime)
 			{
@@ -36,8 +36,7 @@ public class UICameraSwipe : MonoBehaviour {
 				Debug.Log(rotation);
 			}
 			FirstTime = false;
-			// Only the first touch drives rotation. The loop runs once per touch, so two fingers
-			// apply the same delta twice in a frame.
+			// Only the first touch drives rotation, once a frame however many fingers are down.
 			rotation += -Input.GetTouch(0).deltaPosition.x *Time.deltaTime *100/10;
 			// All six vehicles share one yaw, so the array needs at least six entries.
 			Vehicle[0].eulerAngles = new Vector3(0,rotation,0);

@@ -22,9 +22,8 @@ public class UIMainMenu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// GetKey is true on every frame the key is held, so the ad call repeats for as long as
-		// Escape is down.
-		if (Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only on the frame Escape goes down, so the ad is asked for once a press.
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			AdNetwork.showChartboost();
 			gamePanel.SetActive(false);

@@ -44,7 +44,7 @@ public class UINController : MonoBehaviour {
 			Time.timeScale = 0;
 
 			// Unlocks the next level only when a key is assigned, stored as 1 under that key.
-			if (NextLevelPlayerPrefs != null) {
+			if (!string.IsNullOrEmpty (NextLevelPlayerPrefs)) {
 				Debug.Log("Hello");
 				PlayerPrefs.SetInt (NextLevelPlayerPrefs, 1);
 			}
@@ -82,7 +82,7 @@ public class UINController : MonoBehaviour {
 		gamePaused.SetActive (false);
 		levelFailed.SetActive (false);
 		levelCompleted.SetActive (false);
-		AudioListener.pause = true;
+		AudioListener.pause = false;
 		Application.LoadLevel ("UIMainMenu");
 	}
 
@@ -168,7 +168,7 @@ public class UINController : MonoBehaviour {
 		GamePlayValues.islevelCompleted = false;
 		isMessageShown = false;
 		AudioListener.pause = false;
-		if (NextLevelName != null) {
+		if (!string.IsNullOrEmpty (NextLevelName)) {
 			Application.LoadLevel (NextLevelName);
 		}
 	}

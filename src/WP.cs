@@ -39,7 +39,7 @@ public class WP : MonoBehaviour
 			i++;
 		}
 		
-		else if(i == Path.transform.childCount) 
+		else if(i == Path.transform.childCount && Vector3.Distance(Car.transform.position,currentposition.position) < 4f) 
 		{
 			//At the end of a route to come back again to the first waypoint
 			i=0;

@@ -124,6 +124,7 @@ public class RaceTests : GameTest
 		Assert.Contains("scene UIMainMenu", Play("click GameUI OnPauseClick\nclick GameUI OnMenuClick"));
 		Assert.False(GamePlayValues.isGamePaused);
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]
@@ -189,6 +190,12 @@ public class RaceTests : GameTest
 		// Below the first waypoint it wraps to five before the last.
 		Play("hit AIBike\nwait 8.1");
 		Assert.Equal("Waypoint3", ai.target.name);
+		// It drives on to the last waypoint before it turns back to the first.
+		for (int i = 3; i <= 7; i++)
+			Play("move AIBike 3 0 " + 10 * i + "\nwait 0.1");
+		Assert.Equal("Waypoint8", ai.target.name);
+		Play("move AIBike 3 0 80\nwait 0.1");
+		Assert.Equal("Waypoint1", ai.target.name);
 	}
 
 	[Fact]

@@ -108,9 +108,9 @@ namespace UnityEngine
 			return (float)(d < 0 ? d + 360 : d);
 		}
 
-		internal Quaternion Inverse()
+		public static Quaternion Inverse(Quaternion q)
 		{
-			return new Quaternion(-x, -y, -z, w);
+			return new Quaternion(-q.x, -q.y, -q.z, q.w);
 		}
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
@@ -124,7 +124,7 @@ namespace UnityEngine
 
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
-			var p = q * new Quaternion(v.x, v.y, v.z, 0) * q.Inverse();
+			var p = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
 			return new Vector3(p.x, p.y, p.z);
 		}
 	}

@@ -279,16 +279,16 @@ namespace UnityEngine
 			return children.FirstOrDefault(c => c.name == name)?.transform;
 		}
 
-		internal Quaternion rotation
+		public Quaternion rotation
 		{
 			get { return parent == null ? localRotation : parent.rotation * localRotation; }
-			set { localRotation = parent == null ? value : parent.rotation.Inverse() * value; }
+			set { localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value; }
 		}
 
 		public Vector3 position
 		{
 			get { return parent == null ? localPosition : parent.position + parent.rotation * localPosition; }
-			set { localPosition = parent == null ? value : parent.rotation.Inverse() * (value - parent.position); }
+			set { localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position); }
 		}
 
 		public Vector3 eulerAngles

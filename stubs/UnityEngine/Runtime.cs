@@ -34,7 +34,10 @@ namespace UnityEngine
 			return touches[index];
 		}
 
-		public static bool GetKey(KeyCode key)
+		/// <summary>
+		/// A key is down only for the frame it is held in here, so it also goes down in that frame.
+		/// </summary>
+		public static bool GetKeyDown(KeyCode key)
 		{
 			return keys.Contains(key);
 		}

@@ -11,15 +11,15 @@ namespace UnitySampleAssets.Vehicles.Car
         private void Start()
         {
             originalRotation = transform.localRotation;
-            // Offset taken once, so the guard follows the wheel's position and steering but not
-            // its spin.
-            offset = transform.position - wheel.wheelModel.transform.position;
+            // Offset taken once in the car's frame, so the guard follows the wheel's position, the
+            // car's heading and the steering but not the wheel's spin.
+            offset = Quaternion.Inverse(wheel.car.transform.rotation)*(transform.position - wheel.wheelModel.transform.position);
         }
 
         private void Update()
         {
             transform.localRotation = originalRotation*Quaternion.Euler(0, wheel.car.CurrentSteerAngle, 0);
-            transform.position = wheel.wheelModel.transform.position + offset;
+            transform.position = wheel.wheelModel.transform.position + wheel.car.transform.rotation*offset;
         }
     }
 }
