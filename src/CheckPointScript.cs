@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class CheckPointScript : MonoBehaviour {
 
-	bool ReucingScale ;
+	bool ReducingScale ;
 	public UnityEngine.UI.Text CheckPoint ;
 
 	void Start () {
@@ -21,7 +21,7 @@ public class CheckPointScript : MonoBehaviour {
 	{
 		// Shrinks 0.1 per frame; deactivating at zero lets the order controller activate the next
 		// checkpoint.
-		if (ReucingScale && transform.localScale.x>0)
+		if (ReducingScale && transform.localScale.x>0)
 		{
 			transform.localScale=new Vector3(transform.localScale.x-0.1f,transform.localScale.y-0.1f,transform.localScale.z-0.1f);
 		}
@@ -63,7 +63,7 @@ public class CheckPointScript : MonoBehaviour {
 				}
 				CheckPoint.text=TotalCheckpoints.TotalCheckPoints.ToString();
 
-				ReucingScale=true;
+				ReducingScale=true;
 			}
 		}	
 	}
